@@ -1,0 +1,26 @@
+using System;
+using Autodesk.Revit.Proxy.Collections;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.Exceptions;
+
+namespace Autodesk.Revit.Proxy.DB.Analysis
+{
+  /// <summary>
+  /// Converter of AnalysisDisplayColorEntryProxy.
+  /// </summary>
+  public partial class AnalysisDisplayColorEntryProxyTypeConverter : ProxyTypeConverter
+  {
+    /// <summary>
+    ///Convert a managed object into a native one.
+    /// </summary>
+/// <param name="managedObj">The reference of a managed object that can be sent to native.</param>
+/// <param name="nativeObj">The pointer of a native object for a given managed object.</param>
+/// <param name="convParam">The converting parameters.</param>
+    public unsafe static void ManagedToNative(ref AnalysisDisplayColorEntryProxy managedObj, AnalysisDisplayColorEntry** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+      // Forwards to the by-value overload with the same arguments. The ref form lets callers that
+      // hold the proxy by reference use this converter, and managedObj is never reassigned here.
+      ManagedToNative(managedObj, nativeObj, convParam);
+    }
+  }
+}

@@ -1,0 +1,47 @@
+using System;
+using Autodesk.Revit.Proxy.Collections;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.Exceptions;
+
+namespace Autodesk.Revit.Proxy.DB.Analysis
+{
+  /// <summary>
+  /// Converter of AnalysisDisplayVectorSettingsProxy.
+  /// </summary>
+  public class AnalysisDisplayVectorSettingsProxyTypeConverter : ProxyTypeConverter
+  {
+    /// <summary>
+    ///Convert a managed object into a native one.
+    /// </summary>
+/// <param name="managedObj">The reference of a managed object that can be sent to native.</param>
+/// <param name="nativeObj">The pointer of a native object for a given managed object.</param>
+/// <param name="convParam">The converting parameters.</param>
+    public unsafe static void ManagedToNative(AnalysisDisplayVectorSettingsProxy managedObj, AnalysisDisplayVectorSettings** nativeObj, ManagedProxyToNativeParameter convParam)
+    {
+      // A null settings object is rejected unless convParam is null, which leaves the output
+      // untouched, or unless the option is AllowNullObject, which writes a null pointer.
+      if (managedObj == null)
+      {
+        if ( convParam == null )
+        {
+          // This is the case when the type converter is called to get a proxy with null wrapped in.
+        }
+        else if (convParam.Option == ManagedProxyToNativeOption.AllowNullObject)
+        {
+          *nativeObj = null;
+          // The managed object to go native is null.
+        }
+        else
+        {
+          const string __FUNCTION_NAME__ = "APIAnalysisDisplayVectorSettingsProxyTypeConverter::ManagedToNative";
+          // The exception reports convParam's argument name. convParam cannot be null here.
+          throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship_0_1\2027_px64\Source\AnalysisApps\AnalysisAppsDBAPI\inc\APIAnalysisDisplayVectorSettingsProxyTypeConverter.h", 69, __FUNCTION_NAME__), convParam.ArgName, convParam.ToString());
+        }
+      }
+      else
+      {
+        *nativeObj = (AnalysisDisplayVectorSettings*)managedObj.getNativeObjectAsAnalysisDisplayVectorSettings();
+      }
+    }
+  }
+}

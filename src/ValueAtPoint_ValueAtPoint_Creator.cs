@@ -1,0 +1,18 @@
+using System.Runtime.InteropServices;
+using Autodesk.Revit.Proxy.Collections;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.Exceptions;
+
+namespace Autodesk.Revit.Proxy.DB.Analysis
+{
+  public unsafe class ValueAtPoint_ValueAtPoint_Creator
+  {
+    /// <summary>
+    /// The owned flag is marshalled as one byte and handed unchanged to the proxy.
+    /// </summary>
+    internal static object ValueAtPointProxy_ValueAtPoint_Creator(ValueAtPoint* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
+    {
+      return new ValueAtPointProxy(pNativeObj, owned);
+    }
+  }
+}
