@@ -16,7 +16,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 /// <param name="managedObj">The reference of a managed object that can be sent to native.</param>
 /// <param name="nativeObj">The pointer of a native object for a given managed object.</param>
 /// <param name="convParam">The converting parameters.</param>
-    public unsafe static void ManagedToNative(AnalysisDisplayLegendSettingsProxy managedObj, AnalysisDisplayLegendSettings** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal unsafe static void ManagedToNative(AnalysisDisplayLegendSettingsProxy managedObj, AnalysisDisplayLegendSettings** nativeObj, ManagedProxyToNativeParameter convParam)
     {
       // A null proxy has three outcomes: with no parameters *nativeObj is left untouched, with
       // AllowNullObject a null pointer is written, and otherwise an exception is thrown.

@@ -16,7 +16,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 /// <param name="managedObj">The reference of a managed object that can be sent to native.</param>
 /// <param name="nativeObj">The pointer of a native object for a given managed object.</param>
 /// <param name="convParam">The converting parameters.</param>
-    public unsafe static void ManagedToNative(AnalysisDisplayMarkersAndTextSettingsProxy managedObj, AnalysisDisplayMarkersAndTextSettings** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal unsafe static void ManagedToNative(AnalysisDisplayMarkersAndTextSettingsProxy managedObj, AnalysisDisplayMarkersAndTextSettings** nativeObj, ManagedProxyToNativeParameter convParam)
     {
       // A null proxy is only accepted when convParam is null, which leaves *nativeObj untouched,
       // or when convParam allows null objects, which writes null. Any other option throws.

@@ -20,7 +20,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
       // The cast relies on the proxy enum and the native enum sharing the same underlying values.
       // A number with no named member is copied through unchanged, since an enum cast does no
       // range check.
-      managedObj = (AnalysisDisplayStyleColorSettingsTypeProxy)*nativeObj;
+      managedObj = (AnalysisDisplayStyleColorSettingsTypeProxy)(*nativeObj);
     }
     /// <summary>
     ///Convert a managed object into a native one.

@@ -16,7 +16,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 /// <param name="managedObj">The reference of a managed object that can be sent to native.</param>
 /// <param name="nativeObj">The pointer of a native object for a given managed object.</param>
 /// <param name="convParam">The converting parameters.</param>
-    public unsafe static void ManagedToNative(AnalysisDisplayVectorSettingsProxy managedObj, AnalysisDisplayVectorSettings** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal unsafe static void ManagedToNative(AnalysisDisplayVectorSettingsProxy managedObj, AnalysisDisplayVectorSettings** nativeObj, ManagedProxyToNativeParameter convParam)
     {
       // A null settings object is rejected unless convParam is null, which leaves the output
       // untouched, or unless the option is AllowNullObject, which writes a null pointer.

@@ -16,7 +16,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 /// <param name="managedObj">The reference of a managed object that can be sent to native.</param>
 /// <param name="nativeObj">The pointer of a native object for a given managed object.</param>
 /// <param name="convParam">The converting parameters.</param>
-    public unsafe static void ManagedToNative(AnalysisResultSchemaProxy managedObj, AnalysisResultSchema** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal unsafe static void ManagedToNative(AnalysisResultSchemaProxy managedObj, AnalysisResultSchema** nativeObj, ManagedProxyToNativeParameter convParam)
     {
       // Null handling is the same as in the other proxy converters. Only the AllowNullObject
       // option writes a null pointer, and a null convParam writes nothing.

@@ -32,7 +32,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 /// <param name="managedObj">The reference of a managed object that can be sent to native.</param>
 /// <param name="nativeObj">The pointer of a native object for a given managed object.</param>
 /// <param name="convParam">The converting parameters.</param>
-    public unsafe static void ManagedToNative(AnalysisDisplayStyleProxy managedObj, AnalysisDisplayStyle** nativeObj, ManagedProxyToNativeParameter convParam)
+    internal unsafe static void ManagedToNative(AnalysisDisplayStyleProxy managedObj, AnalysisDisplayStyle** nativeObj, ManagedProxyToNativeParameter convParam)
     {
       // A null style throws unless the parameters allow null objects. When convParam itself is
       // null, *nativeObj is left as the caller set it.
