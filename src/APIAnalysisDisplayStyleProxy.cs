@@ -174,6 +174,12 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
       // time on this instance.
       GC.KeepAlive(this);
     }
+
+
+    ~AnalysisDisplayLegendSettingsProxy()
+    {
+      Dispose(false);
+    }
   }
 
 
@@ -312,6 +318,12 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
     }
+
+
+    ~AnalysisDisplayColoredSurfaceSettingsProxy()
+    {
+      Dispose(false);
+    }
   }
 
 
@@ -446,6 +458,12 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
       Dispose(true);
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
+    }
+
+
+    ~AnalysisDisplayMarkersAndTextSettingsProxy()
+    {
+      Dispose(false);
     }
   }
 
@@ -582,6 +600,12 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
     }
+
+
+    ~AnalysisDisplayDiagramSettingsProxy()
+    {
+      Dispose(false);
+    }
   }
 
 
@@ -716,6 +740,12 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
       Dispose(true);
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
+    }
+
+
+    ~AnalysisDisplayVectorSettingsProxy()
+    {
+      Dispose(false);
     }
   }
 
@@ -852,6 +882,12 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
     }
+
+
+    ~AnalysisDisplayDeformedShapeSettingsProxy()
+    {
+      Dispose(false);
+    }
   }
 
 
@@ -863,6 +899,23 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
   /// </summary>
   internal class AnalysisDisplayStyleProxy: ElementProxy
   {
+    internal  unsafe AnalysisDisplayStyleProxy(AnalysisDisplayStyle* @object,
+                                                [MarshalAs(UnmanagedType.U1)] bool owned)
+       : base( ( Element*) @object,
+                       owned)
+    {
+    }
+
+
+    /// <summary>
+    /// The element's pointer; throws InvalidObjectExceptionProxy once the proxy is released.
+    /// </summary>
+    internal unsafe AnalysisDisplayStyle* getNativeObjectAsAnalysisDisplayStyle()
+    {
+       return ( AnalysisDisplayStyle*) getNativeObjectAsElement() ;
+    }
+
+
     private void ReleaseOnDispose()
     {
       ReleaseUnmanagedResources( true ); 

@@ -153,6 +153,12 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
     }
+
+
+    ~AnalysisResultSchemaProxy()
+    {
+      Dispose(false);
+    }
   }
 
 
