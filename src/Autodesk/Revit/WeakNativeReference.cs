@@ -12,6 +12,37 @@ namespace Autodesk.Revit
     private unsafe ajk* m_weakPtr;
 
 
+    internal unsafe WeakNativeReference(FieldDomainPoints* pObject)
+    {
+      m_weakPtr = Module1.gzw(pObject);
+    }
+
+
+    /// <summary>
+    /// True while the object is still alive and the weak pointer has not been released.
+    /// </summary>
+    internal unsafe bool isValid()
+    {
+      return getValidPtr() != null;
+    }
+
+
+    /// <summary>
+    /// The object while it is still alive; null once it has been deleted or the weak pointer has
+    /// been released.
+    /// </summary>
+    internal unsafe FieldDomainPoints* getValidPtr()
+    {
+     ajk * pWeak ;
+      pWeak =  m_weakPtr ;
+      if (pWeak == default)
+      {
+        return null;
+      }
+      return (FieldDomainPoints*)Module1.gzu(pWeak);
+    }
+
+
     private  void ReleaseOnDispose()
     {
       deleteWeakPointer();
@@ -69,6 +100,12 @@ namespace Autodesk.Revit
       Dispose(true);
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
+    }
+
+
+    ~WeakNativeReference()
+    {
+      Dispose(false);
     }
   }
 }
