@@ -70,10 +70,12 @@ public unsafe class ConverterTests
     VAAContourDataProxyTypeConverter.ManagedToNative(ref noList, &vector, AllowNull);
     Assert.Equal(0, vector.size());
 
-    // The colour is a value: under AllowNullObject it keeps what it had.
+    // The colour is a value: with no parameters or under AllowNullObject it keeps what it had.
     uint color = 0xabcdef;
     ColorProxy noColor = null;
     ColorProxyTypeConverter.ManagedToNative(ref noColor, &color, AllowNull);
+    Assert.Equal(0xabcdefu, color);
+    ColorProxyTypeConverter.ManagedToNative(ref noColor, &color, null);
     Assert.Equal(0xabcdefu, color);
     Assert.Equal("settings", Assert.Throws<ArgumentNullExceptionProxy>(() => { uint c = 0; ColorProxyTypeConverter.ManagedToNative(ref noColor, &c, DisallowNull); }).ParamName);
   }

@@ -21,12 +21,11 @@ namespace Autodesk.Revit.Proxy.DB
     public unsafe static void ManagedToNative(ColorProxy managedObj, uint* nativeObj, ManagedProxyToNativeParameter convParam)
     {
       // The native target is a value rather than a pointer, so a null proxy never writes anything.
-      // Under AllowNullObject *nativeObj keeps its previous value.
+      // With no convParam or under AllowNullObject *nativeObj keeps its previous value.
       if (managedObj == null)
       {
-        // convParam is read without a null check, so converting a null color requires a non-null
-        // convParam.
-        if (convParam.Option != ManagedProxyToNativeOption.AllowNullObject)
+        // A null convParam writes nothing, as in the other converters.
+        if (convParam != null && convParam.Option != ManagedProxyToNativeOption.AllowNullObject)
         {
           const string __FUNCTION_NAME__ = "APIAColorProxyTypeConverter::ManagedToNative";
           throw new ArgumentNullExceptionProxy(new FunctionIdProxy(@"F:\Ship_0_1\2027_px64\Source\Foundation\UtilityAPI\Source\APIAColorProxyTypeConverter.h", 40, __FUNCTION_NAME__), convParam.ArgName, convParam.ToString());
