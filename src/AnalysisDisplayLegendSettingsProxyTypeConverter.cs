@@ -43,7 +43,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
       }
       else
       {
-        *nativeObj = (AnalysisDisplayLegendSettings*)managedObj.getNativeObjectAsAnalysisDisplayLegendSettings();
+        *nativeObj = managedObj.getNativeObjectAsAnalysisDisplayLegendSettings();
       }
     }
   }

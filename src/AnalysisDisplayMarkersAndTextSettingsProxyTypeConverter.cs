@@ -41,7 +41,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
       }
       else
       {
-        *nativeObj = (AnalysisDisplayMarkersAndTextSettings*)managedObj.getNativeObjectAsAnalysisDisplayMarkersAndTextSettings();
+        *nativeObj = managedObj.getNativeObjectAsAnalysisDisplayMarkersAndTextSettings();
       }
     }
   }

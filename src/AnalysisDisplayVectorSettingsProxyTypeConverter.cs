@@ -40,7 +40,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
       }
       else
       {
-        *nativeObj = (AnalysisDisplayVectorSettings*)managedObj.getNativeObjectAsAnalysisDisplayVectorSettings();
+        *nativeObj = managedObj.getNativeObjectAsAnalysisDisplayVectorSettings();
       }
     }
   }

@@ -56,7 +56,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
       }
       else
       {
-        *nativeObj = (AnalysisDisplayStyle*)managedObj.getNativeObjectAsAnalysisDisplayStyle();
+        *nativeObj = managedObj.getNativeObjectAsAnalysisDisplayStyle();
       }
     }
   }
