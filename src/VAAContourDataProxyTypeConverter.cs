@@ -19,8 +19,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
     {
       // The null tag is passed explicitly so the tag-taking overload is chosen. The entry
       // converter fills the whole managed list from the native vector.
-      ProxyTypeConvertTag pTag = null;
-      AnalysisDisplayColorEntryProxyTypeConverter.NativeToManaged(nativeObj, ref managedObj, pTag);
+      AnalysisDisplayColorEntryProxyTypeConverter.NativeToManaged(nativeObj, ref managedObj, null);
     }
     /// <summary>
     ///Convert a managed object into a native one.
@@ -32,8 +31,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
     {
       // The null tag selects the tag-taking overload, and convParam is passed on so null handling
       // for the list follows the caller's options.
-      ProxyTypeConvertTag pTag = null;
-      AnalysisDisplayColorEntryProxyTypeConverter.ManagedToNative(ref managedObj, nativeObj, convParam, pTag);
+      AnalysisDisplayColorEntryProxyTypeConverter.ManagedToNative(ref managedObj, nativeObj, convParam, null);
     }
   }
 }

@@ -62,13 +62,12 @@ namespace Autodesk.Revit
     private  unsafe void deleteWeakPointer ()
     {
      ajk * pWeak ;
-     void * result;
        try 
        {
           pWeak =  m_weakPtr ;
           if (pWeak != default)
           {
-            result = Module1.gzy(pWeak,1u);
+            Module1.gzy(pWeak,1u);
           }
        }
        finally 
