@@ -48,7 +48,6 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
     internal virtual   unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)]   bool disposing)
     {
      AnalysisDisplayLegendSettings * p0 ; 
-     AnalysisDisplayLegendSettings * p1 ; 
 
       p0 = m_pOwnedObject ;
       // A null pointer means the object was already released or never created, so a second Dispose
@@ -57,35 +56,25 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
       {
         if ( disposing )
         {
-          p1 = p0 ;
           // Both calls run on the same pointer in this order, matching the finalizer fallback
           // below; keep the two paths identical if either changes.
-          Module1.ikw(p1);
-          Module1.hwl(p1);
+          Module1.ikw(p0);
+          Module1.hwl(p0);
         }
         else if ( Module1.ilp() != null )
         { 
          // The finalizer thread may not be the right place to free native objects, so the pointer
          // is queued with the hospice for later cleanup.
          DiscardedObjectsHospice * pHospice ;
-         AnalysisDisplayLegendSettings * pDiscardThis ;
-         AnalysisDisplayLegendSettings * pDiscardThisOutside ;
-          pDiscardThisOutside =  m_pOwnedObject ;
           pHospice = Module1.hyb (Module1.ilp());
-          pDiscardThis = pDiscardThisOutside ;
-          Module1.gmr(pHospice,pDiscardThis);
+          Module1.gmr(pHospice,p0);
         }
         else if ( Module1.ilo() )
         {
          // Reached only when there is no hospice and the second check allows a direct free; if
          // that check fails, the native object is not freed here.
-         AnalysisDisplayLegendSettings * pRemaining ;
-          pRemaining = m_pOwnedObject ;
-          if ( pRemaining != null )
-          {
-            Module1.ikw(pRemaining);
-            Module1.hwl(pRemaining);
-          }
+          Module1.ikw(p0);
+          Module1.hwl(p0);
         }
         // Cleared on every path, so getValidObject reports disposal afterwards even when the free
         // was deferred or skipped.
@@ -218,37 +207,26 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
     internal virtual   unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)]   bool disposing)
     {
      AnalysisDisplayColoredSurfaceSettings * p0 ; 
-     AnalysisDisplayColoredSurfaceSettings * p1 ; 
 
       p0 = m_pOwnedObject ;
       if ( p0 != null )
       {
         if ( disposing )
         {
-          p1 = p0 ;
-          Module1.ikd(p1);
-          Module1.hww(p1);
+          Module1.ikd(p0);
+          Module1.hww(p0);
         }
         else if ( Module1.ilp() != null )
         { 
          DiscardedObjectsHospice * pHospice ;
-         AnalysisDisplayColoredSurfaceSettings * pDiscardThis ;
-         AnalysisDisplayColoredSurfaceSettings * pDiscardThisOutside ;
-          pDiscardThisOutside =  m_pOwnedObject ;
           // Hands the pointer to the hospice instead of freeing it on the finalizer thread.
           pHospice = Module1.hyb (Module1.ilp());
-          pDiscardThis = pDiscardThisOutside ;
-          Module1.gmx(pHospice,pDiscardThis);
+          Module1.gmx(pHospice,p0);
         }
         else if ( Module1.ilo() )
         {
-         AnalysisDisplayColoredSurfaceSettings * pRemaining ;
-          pRemaining = m_pOwnedObject ;
-          if ( pRemaining != null )
-          {
-            Module1.ikd(pRemaining);
-            Module1.hww(pRemaining);
-          }
+          Module1.ikd(p0);
+          Module1.hww(p0);
         }
         // Clearing here makes later access throw, whichever branch ran.
         m_pOwnedObject =  default ;
@@ -361,36 +339,25 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
     internal virtual   unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)]   bool disposing)
     {
      AnalysisDisplayMarkersAndTextSettings * p0 ; 
-     AnalysisDisplayMarkersAndTextSettings * p1 ; 
 
       p0 = m_pOwnedObject ;
       if ( p0 != null )
       {
         if ( disposing )
         {
-          p1 = p0 ;
-          Module1.iju(p1);
-          Module1.hxd(p1);
+          Module1.iju(p0);
+          Module1.hxd(p0);
         }
         else if ( Module1.ilp() != null )
         { 
          DiscardedObjectsHospice * pHospice ;
-         AnalysisDisplayMarkersAndTextSettings * pDiscardThis ;
-         AnalysisDisplayMarkersAndTextSettings * pDiscardThisOutside ;
-          pDiscardThisOutside =  m_pOwnedObject ;
           pHospice = Module1.hyb (Module1.ilp());
-          pDiscardThis = pDiscardThisOutside ;
-          Module1.gmz(pHospice,pDiscardThis);
+          Module1.gmz(pHospice,p0);
         }
         else if ( Module1.ilo() )
         {
-         AnalysisDisplayMarkersAndTextSettings * pRemaining ;
-          pRemaining = m_pOwnedObject ;
-          if ( pRemaining != null )
-          {
-            Module1.iju(pRemaining);
-            Module1.hxd(pRemaining);
-          }
+          Module1.iju(p0);
+          Module1.hxd(p0);
         }
         m_pOwnedObject =  default ;
       }
@@ -502,36 +469,25 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
     internal virtual   unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)]   bool disposing)
     {
      AnalysisDisplayDiagramSettings * p0 ; 
-     AnalysisDisplayDiagramSettings * p1 ; 
 
       p0 = m_pOwnedObject ;
       if ( p0 != null )
       {
         if ( disposing )
         {
-          p1 = p0 ;
-          Module1.ijj(p1);
-          Module1.hxi(p1);
+          Module1.ijj(p0);
+          Module1.hxi(p0);
         }
         else if ( Module1.ilp() != null )
         { 
          DiscardedObjectsHospice * pHospice ;
-         AnalysisDisplayDiagramSettings * pDiscardThis ;
-         AnalysisDisplayDiagramSettings * pDiscardThisOutside ;
-          pDiscardThisOutside =  m_pOwnedObject ;
           pHospice = Module1.hyb (Module1.ilp());
-          pDiscardThis = pDiscardThisOutside ;
-          Module1.gnf(pHospice,pDiscardThis);
+          Module1.gnf(pHospice,p0);
         }
         else if ( Module1.ilo() )
         {
-         AnalysisDisplayDiagramSettings * pRemaining ;
-          pRemaining = m_pOwnedObject ;
-          if ( pRemaining != null )
-          {
-            Module1.ijj(pRemaining);
-            Module1.hxi(pRemaining);
-          }
+          Module1.ijj(p0);
+          Module1.hxi(p0);
         }
         m_pOwnedObject =  default ;
       }
@@ -643,36 +599,25 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
     internal virtual   unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)]   bool disposing)
     {
      AnalysisDisplayVectorSettings * p0 ; 
-     AnalysisDisplayVectorSettings * p1 ; 
 
       p0 = m_pOwnedObject ;
       if ( p0 != null )
       {
         if ( disposing )
         {
-          p1 = p0 ;
-          Module1.iiu(p1);
-          Module1.hxn(p1);
+          Module1.iiu(p0);
+          Module1.hxn(p0);
         }
         else if ( Module1.ilp() != null )
         { 
          DiscardedObjectsHospice * pHospice ;
-         AnalysisDisplayVectorSettings * pDiscardThis ;
-         AnalysisDisplayVectorSettings * pDiscardThisOutside ;
-          pDiscardThisOutside =  m_pOwnedObject ;
           pHospice = Module1.hyb (Module1.ilp());
-          pDiscardThis = pDiscardThisOutside ;
-          Module1.gnl(pHospice,pDiscardThis);
+          Module1.gnl(pHospice,p0);
         }
         else if ( Module1.ilo() )
         {
-         AnalysisDisplayVectorSettings * pRemaining ;
-          pRemaining = m_pOwnedObject ;
-          if ( pRemaining != null )
-          {
-            Module1.iiu(pRemaining);
-            Module1.hxn(pRemaining);
-          }
+          Module1.iiu(p0);
+          Module1.hxn(p0);
         }
         m_pOwnedObject =  default ;
       }
@@ -784,36 +729,25 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
     internal virtual   unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)]   bool disposing)
     {
      AnalysisDisplayDeformedShapeSettings * p0 ; 
-     AnalysisDisplayDeformedShapeSettings * p1 ; 
 
       p0 = m_pOwnedObject ;
       if ( p0 != null )
       {
         if ( disposing )
         {
-          p1 = p0 ;
-          Module1.iih(p1);
-          Module1.hxu(p1);
+          Module1.iih(p0);
+          Module1.hxu(p0);
         }
         else if ( Module1.ilp() != null )
         { 
          DiscardedObjectsHospice * pHospice ;
-         AnalysisDisplayDeformedShapeSettings * pDiscardThis ;
-         AnalysisDisplayDeformedShapeSettings * pDiscardThisOutside ;
-          pDiscardThisOutside =  m_pOwnedObject ;
           pHospice = Module1.hyb (Module1.ilp());
-          pDiscardThis = pDiscardThisOutside ;
-          Module1.gnv(pHospice,pDiscardThis);
+          Module1.gnv(pHospice,p0);
         }
         else if ( Module1.ilo() )
         {
-         AnalysisDisplayDeformedShapeSettings * pRemaining ;
-          pRemaining = m_pOwnedObject ;
-          if ( pRemaining != null )
-          {
-            Module1.iih(pRemaining);
-            Module1.hxu(pRemaining);
-          }
+          Module1.iih(p0);
+          Module1.hxu(p0);
         }
         m_pOwnedObject =  default ;
       }

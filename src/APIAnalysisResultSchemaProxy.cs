@@ -62,37 +62,26 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
     internal virtual   unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)]   bool disposing)
     {
      AnalysisResultSchema * p0 ; 
-     AnalysisResultSchema * p1 ; 
 
       p0 = m_pOwnedObject ;
       if ( p0 != null )
       {
         if ( disposing )
         {
-          p1 = p0 ;
-          Module1.igt(p1);
-          Module1.hyd(p1);
+          Module1.igt(p0);
+          Module1.hyd(p0);
         }
         else if ( Module1.ilp() != null )
         { 
          DiscardedObjectsHospice * pHospice ;
-         AnalysisResultSchema * pDiscardThis ;
-         AnalysisResultSchema * pDiscardThisOutside ;
-          pDiscardThisOutside =  m_pOwnedObject ;
           pHospice = Module1.hyb (Module1.ilp());
-          pDiscardThis = pDiscardThisOutside ;
           // Queues the schema with the hospice instead of freeing it on the finalizer thread.
-          Module1.gom(pHospice,pDiscardThis);
+          Module1.gom(pHospice,p0);
         }
         else if ( Module1.ilo() )
         {
-         AnalysisResultSchema * pRemaining ;
-          pRemaining = m_pOwnedObject ;
-          if ( pRemaining != null )
-          {
-            Module1.igt(pRemaining);
-            Module1.hyd(pRemaining);
-          }
+          Module1.igt(p0);
+          Module1.hyd(p0);
         }
         m_pOwnedObject =  default ;
       }
