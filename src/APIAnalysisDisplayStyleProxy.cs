@@ -89,7 +89,6 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
     /// </summary>
     protected unsafe AnalysisDisplayLegendSettings* getValidObject()
     {
-     AnalysisDisplayLegendSettings * pReturn ; 
      AnalysisDisplayLegendSettings * pTmpObj ; 
      String msg ;
       pTmpObj =  m_pOwnedObject;
@@ -98,9 +97,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
         msg = "Cannot access disposed object of type AnalysisDisplayLegendSettings.";
          throw  new  InvalidObjectExceptionProxy( new   FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\AnalysisApps\\AnalysisAppsDBAPI\\gensrc\\APIAnalysisDisplayStyleProxy.cpp", 1045, "Autodesk::Revit::Proxy::DB::Analysis::AnalysisDisplayLegendSettingsProxy::getValidObject"), msg);
       }
-       pReturn = pTmpObj ;
-
-       return pReturn ;
+       return pTmpObj ;
     }
 
 
@@ -110,11 +107,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
     /// </summary>
     internal unsafe AnalysisDisplayLegendSettings* getNativeObjectAsAnalysisDisplayLegendSettings()
     {
-     AnalysisDisplayLegendSettings * pReturn ; 
-
-       pReturn = getValidObject() ;
-
-       return pReturn ;
+       return getValidObject() ;
     }
 
 
@@ -236,7 +229,6 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 
     protected unsafe AnalysisDisplayColoredSurfaceSettings* getValidObject()
     {
-     AnalysisDisplayColoredSurfaceSettings * pReturn ; 
      AnalysisDisplayColoredSurfaceSettings * pTmpObj ; 
      String msg ;
       pTmpObj =  m_pOwnedObject;
@@ -245,19 +237,13 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
         msg = "Cannot access disposed object of type AnalysisDisplayColoredSurfaceSettings.";
          throw  new  InvalidObjectExceptionProxy( new   FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\AnalysisApps\\AnalysisAppsDBAPI\\gensrc\\APIAnalysisDisplayStyleProxy.cpp", 1332, "Autodesk::Revit::Proxy::DB::Analysis::AnalysisDisplayColoredSurfaceSettingsProxy::getValidObject"), msg);
       }
-       pReturn = pTmpObj ;
-
-       return pReturn ;
+       return pTmpObj ;
     }
 
 
     internal unsafe AnalysisDisplayColoredSurfaceSettings* getNativeObjectAsAnalysisDisplayColoredSurfaceSettings()
     {
-     AnalysisDisplayColoredSurfaceSettings * pReturn ; 
-
-       pReturn = getValidObject() ;
-
-       return pReturn ;
+       return getValidObject() ;
     }
 
 
@@ -366,7 +352,6 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 
     protected unsafe AnalysisDisplayMarkersAndTextSettings* getValidObject()
     {
-     AnalysisDisplayMarkersAndTextSettings * pReturn ; 
      AnalysisDisplayMarkersAndTextSettings * pTmpObj ; 
      String msg ;
       pTmpObj =  m_pOwnedObject;
@@ -375,19 +360,13 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
         msg = "Cannot access disposed object of type AnalysisDisplayMarkersAndTextSettings.";
          throw  new  InvalidObjectExceptionProxy( new   FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\AnalysisApps\\AnalysisAppsDBAPI\\gensrc\\APIAnalysisDisplayStyleProxy.cpp", 1620, "Autodesk::Revit::Proxy::DB::Analysis::AnalysisDisplayMarkersAndTextSettingsProxy::getValidObject"), msg);
       }
-       pReturn = pTmpObj ;
-
-       return pReturn ;
+       return pTmpObj ;
     }
 
 
     internal unsafe AnalysisDisplayMarkersAndTextSettings* getNativeObjectAsAnalysisDisplayMarkersAndTextSettings()
     {
-     AnalysisDisplayMarkersAndTextSettings * pReturn ; 
-
-       pReturn = getValidObject() ;
-
-       return pReturn ;
+       return getValidObject() ;
     }
 
 
@@ -496,7 +475,6 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 
     protected unsafe AnalysisDisplayDiagramSettings* getValidObject()
     {
-     AnalysisDisplayDiagramSettings * pReturn ; 
      AnalysisDisplayDiagramSettings * pTmpObj ; 
      String msg ;
       pTmpObj =  m_pOwnedObject;
@@ -505,19 +483,13 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
         msg = "Cannot access disposed object of type AnalysisDisplayDiagramSettings.";
          throw  new  InvalidObjectExceptionProxy( new   FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\AnalysisApps\\AnalysisAppsDBAPI\\gensrc\\APIAnalysisDisplayStyleProxy.cpp", 1978, "Autodesk::Revit::Proxy::DB::Analysis::AnalysisDisplayDiagramSettingsProxy::getValidObject"), msg);
       }
-       pReturn = pTmpObj ;
-
-       return pReturn ;
+       return pTmpObj ;
     }
 
 
     internal unsafe AnalysisDisplayDiagramSettings* getNativeObjectAsAnalysisDisplayDiagramSettings()
     {
-     AnalysisDisplayDiagramSettings * pReturn ; 
-
-       pReturn = getValidObject() ;
-
-       return pReturn ;
+       return getValidObject() ;
     }
 
 
@@ -626,7 +598,6 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 
     protected unsafe AnalysisDisplayVectorSettings* getValidObject()
     {
-     AnalysisDisplayVectorSettings * pReturn ; 
      AnalysisDisplayVectorSettings * pTmpObj ; 
      String msg ;
       pTmpObj =  m_pOwnedObject;
@@ -635,19 +606,13 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
         msg = "Cannot access disposed object of type AnalysisDisplayVectorSettings.";
          throw  new  InvalidObjectExceptionProxy( new   FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\AnalysisApps\\AnalysisAppsDBAPI\\gensrc\\APIAnalysisDisplayStyleProxy.cpp", 2336, "Autodesk::Revit::Proxy::DB::Analysis::AnalysisDisplayVectorSettingsProxy::getValidObject"), msg);
       }
-       pReturn = pTmpObj ;
-
-       return pReturn ;
+       return pTmpObj ;
     }
 
 
     internal unsafe AnalysisDisplayVectorSettings* getNativeObjectAsAnalysisDisplayVectorSettings()
     {
-     AnalysisDisplayVectorSettings * pReturn ; 
-
-       pReturn = getValidObject() ;
-
-       return pReturn ;
+       return getValidObject() ;
     }
 
 
@@ -756,7 +721,6 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 
     protected unsafe AnalysisDisplayDeformedShapeSettings* getValidObject()
     {
-     AnalysisDisplayDeformedShapeSettings * pReturn ; 
      AnalysisDisplayDeformedShapeSettings * pTmpObj ; 
      String msg ;
       pTmpObj =  m_pOwnedObject;
@@ -765,19 +729,13 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
         msg = "Cannot access disposed object of type AnalysisDisplayDeformedShapeSettings.";
          throw  new  InvalidObjectExceptionProxy( new   FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\AnalysisApps\\AnalysisAppsDBAPI\\gensrc\\APIAnalysisDisplayStyleProxy.cpp", 2729, "Autodesk::Revit::Proxy::DB::Analysis::AnalysisDisplayDeformedShapeSettingsProxy::getValidObject"), msg);
       }
-       pReturn = pTmpObj ;
-
-       return pReturn ;
+       return pTmpObj ;
     }
 
 
     internal unsafe AnalysisDisplayDeformedShapeSettings* getNativeObjectAsAnalysisDisplayDeformedShapeSettings()
     {
-     AnalysisDisplayDeformedShapeSettings * pReturn ; 
-
-       pReturn = getValidObject() ;
-
-       return pReturn ;
+       return getValidObject() ;
     }
 
 

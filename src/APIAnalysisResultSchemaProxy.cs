@@ -94,7 +94,6 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
     /// </summary>
     protected unsafe AnalysisResultSchema* getValidObject()
     {
-     AnalysisResultSchema * pReturn ; 
      AnalysisResultSchema * pTmpObj ; 
      String msg ;
       pTmpObj =  m_pOwnedObject;
@@ -103,19 +102,13 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
         msg = "Cannot access disposed object of type AnalysisResultSchema.";
          throw  new  InvalidObjectExceptionProxy( new   FunctionIdProxy("F:\\Ship_0_1\\2027_px64\\Source\\AnalysisApps\\AnalysisAppsDBAPI\\gensrc\\APIAnalysisResultSchemaProxy.cpp", 417, "Autodesk::Revit::Proxy::DB::Analysis::AnalysisResultSchemaProxy::getValidObject"), msg);
       }
-       pReturn = pTmpObj ;
-
-       return pReturn ;
+       return pTmpObj ;
     }
 
 
     internal unsafe AnalysisResultSchema* getNativeObjectAsAnalysisResultSchema()
     {
-     AnalysisResultSchema * pReturn ; 
-
-       pReturn = getValidObject() ;
-
-       return pReturn ;
+       return getValidObject() ;
     }
 
 
@@ -236,11 +229,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 
     internal unsafe FieldDomainPoints* getNativeObjectAsFieldDomainPoints()
     {
-     FieldDomainPoints * pReturn ; 
-
-       pReturn = getValidObject() ;
-
-       return pReturn ;
+       return getValidObject() ;
     }
 
 
